@@ -34,7 +34,6 @@ public class touchscript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool f = true;
 		Debug.Log (timer);
 		if (isend) {
 			timer -= Time.deltaTime;
@@ -62,7 +61,7 @@ public class touchscript : MonoBehaviour {
 			f2.light.enabled = false;
 			al.light.intensity -= 0.01f;
 			dl.light.intensity-=0.01f;
-			Debug.Log(al.light.intensity<3.5f && se==false && isend==f);
+			Debug.Log(al.light.intensity<3.5f && se==false && isend==true);
 			if(al.light.intensity<3.5f && se==false && isend==true)
 			{
 				s1.particleEmitter.emit=true;
